@@ -535,7 +535,7 @@ namespace CS_MODULE
                     m_strCreateXMLName = m_strFileName;
 
                     // ä¿å­˜ãƒ•ã‚©ãƒ«ãƒ€ã®æŒ‡å®š
-                    StringBuilder result1 = new StringBuilder();
+                    StringBuilder result1 = new StringBuilder(260);
                     SHGetFolderPath(IntPtr.Zero, (int)0x802E /* CSIDL_COMMON_DOCUMENTS | CSIDL_FLAG_CREATE */, IntPtr.Zero, 0, result1);
                     strSavePath = result1.ToString();
                     strSavePath += "\\Techstream\\VehicleInfo\\";
@@ -623,7 +623,7 @@ namespace CS_MODULE
             // ãƒ•ã‚¡ã‚¤ãƒ«ãƒ•ã‚©ãƒ«ãƒ€ãƒ‘ã‚¹
             string strSavePath = "";
             // ä¿å­˜ãƒ•ã‚©ãƒ«ãƒ€ã®æŒ‡å®š
-            StringBuilder result1 = new StringBuilder();
+            StringBuilder result1 = new StringBuilder(260);
             // Recomputes the VehicleInfo folder and creates it if missing. SVI_01_012Process calls
             // this before listing existing XML files there.
             SHGetFolderPath(IntPtr.Zero, (int)0x802E /* CSIDL_COMMON_DOCUMENTS | CSIDL_FLAG_CREATE */, IntPtr.Zero, 0, result1);
@@ -1628,7 +1628,7 @@ namespace CS_MODULE
             }
 
             /* ãƒ•ã‚¡ã‚¤ãƒ«ãƒ•ã‚©ãƒ«ãƒ€ãƒ‘ã‚¹ä½œæˆ */
-            StringBuilder result = new StringBuilder();
+            StringBuilder result = new StringBuilder(260);
             SHGetFolderPath(IntPtr.Zero, (int)0x802E /* CSIDL_COMMON_DOCUMENTS | CSIDL_FLAG_CREATE */, IntPtr.Zero, 0, result);
             m_strCsvFolderPath = result + "\\Techstream\\BlankECU\\";
             // CreateDirectory does nothing when the folder already exists.
