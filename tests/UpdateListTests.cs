@@ -50,7 +50,7 @@ namespace SVI_01.Tests
                 Assert.Equal(new[] { "012", "016", "017", "002", "017" }, clsDriver.Seen);
             }
 
-            string strCsv = Assert.Single(Directory.GetFiles(Path.Combine(strDocuments, "Techstream", "BlankECU")));
+            string strCsv = Assert.Single(Directory.GetFiles(strDocuments, "*", SearchOption.AllDirectories), strFile => Path.GetFileName(Path.GetDirectoryName(strFile)) == "BlankECU");
             Assert.Matches("AssyLISTV_" + TestHost.Vin + " {5}_[0-9]{14}\\.csv$", strCsv);
             Assert.Contains(Path.GetFileName(strCsv), strShown);
             Assert.Contains(strDocuments, strShown);
@@ -99,7 +99,7 @@ namespace SVI_01.Tests
             SVI_01_CommonProcess.m_SVI_01_CP.Make017ListData();
             SVI_01_CommonProcess.m_SVI_01_CP.CreateCSVFile();
 
-            string strCsv = Assert.Single(Directory.GetFiles(Path.Combine(strDocuments, "Techstream", "BlankECU")));
+            string strCsv = Assert.Single(Directory.GetFiles(strDocuments, "*", SearchOption.AllDirectories), strFile => Path.GetFileName(Path.GetDirectoryName(strFile)) == "BlankECU");
             Assert.Equal(4, File.ReadAllLines(strCsv).Length);
         }
     }

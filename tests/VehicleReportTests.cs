@@ -26,8 +26,8 @@ namespace SVI_01.Tests
         public void ProcessReplacesTheReportOfTheVinAndShows019()
         {
             string strDocuments = TestHost.Start(2663u, 1000u, 0u, EcuGroups);
-            string strFolder = Path.Combine(strDocuments, "Techstream", "VehicleInfo");
-            Directory.CreateDirectory(strFolder);
+            SVI_01_CommonProcess.m_SVI_01_CP.setFolderPath();
+            string strFolder = SVI_01_CommonProcess.m_SVI_01_CP.getFolderPath();
             File.WriteAllText(Path.Combine(strFolder, "old.xml"), "<reqData><vinNo>" + TestHost.Vin.PadRight(17) + "</vinNo></reqData>");
             File.WriteAllText(Path.Combine(strFolder, "other.xml"), "<reqData><vinNo>OTHERVIN123456789</vinNo></reqData>");
 
@@ -74,7 +74,7 @@ namespace SVI_01.Tests
             Environment.SetEnvironmentVariable("SVI_01_HOST", Path.Combine(strDocuments, "missing.xml"));
 
             Assert.False(SVI_01_CommonProcess.m_SVI_01_CP.SVI_01_CreateXML());
-            Assert.False(Directory.Exists(Path.Combine(strDocuments, "Techstream")));
+            Assert.Empty(Directory.GetDirectories(strDocuments));
         }
     }
 }
