@@ -372,10 +372,10 @@ namespace CS_MODULE
                             }
                             XmlElement swNoList = createXmlDocument.CreateElement("swNoList");
                             ecuInfo.AppendChild(swNoList);
-                            // Every kept entry adds at least one writeFlg byte to the hash. Each
-                            // non-empty software number adds its trimmed bytes followed by its
-                            // flag. When there is none, a single '0' is added instead. The three
-                            // fallback branches below produce identical XML and hash bytes.
+                            // Each non-empty software number adds its trimmed bytes followed by
+                            // its flag text to the hash. When there is none, a single '0' is
+                            // added instead. The three fallback branches below produce identical
+                            // XML and hash bytes.
                             if (unECUInfo.unSoftwareNumTotal != 0)
                             {
                                 if (unECUInfo.unAfterSoftwareNumTotal != 0)
@@ -398,7 +398,7 @@ namespace CS_MODULE
                                             k = k + unECUInfo.stSoftwareInfo[j4].unSoftwareSize;
                                             XmlElement writeFlg = createXmlDocument.CreateElement("writeFlg");
                                             // Only 0x01 and 0x00 map to "1" and "0"; any other
-                                            // flag byte gives empty text in the XML.
+                                            // flag byte gives empty text in the XML and the hash.
                                             switch (unECUInfo.stSoftwareInfo[j4].byWriteFlg)
                                             {
                                                 case 0x01:
@@ -414,9 +414,9 @@ namespace CS_MODULE
                                             writeFlg.InnerText = strWriteFlg;
                                             swNoList.AppendChild(writeFlg);
                                             Byte[] hashAdd = System.Text.Encoding.ASCII.GetBytes(strWriteFlg);
-                                            Array.Resize(ref hashCreateData, (int)k + 1);
-                                            Array.Copy(hashAdd, 0, hashCreateData, (int)k, 1);
-                                            k = k + 1;
+                                            Array.Resize(ref hashCreateData, (int)k + hashAdd.Length);
+                                            Array.Copy(hashAdd, 0, hashCreateData, (int)k, hashAdd.Length);
+                                            k = k + (uint)hashAdd.Length;
                                             bEcuChkResult = false;
                                         }
                                     }
@@ -719,8 +719,16 @@ namespace CS_MODULE
 
                 createXmlDocument.PreserveWhitespace = true;
                 createXmlDocument.XmlResolver = null;
-                // A file that cannot be loaded throws out of this method; nothing here catches it.
-                createXmlDocument.Load(strChkFilePath);
+                // A file that cannot be read or loaded is kept.
+                try
+                {
+                    createXmlDocument.Load(strChkFilePath);
+                }
+                catch
+                {
+                    sharedMem.UnmapSharedMemory();
+                    return;
+                }
 
                 XmlElement root = createXmlDocument.DocumentElement;
                 XmlNodeList vinNoNodes = root.GetElementsByTagName("vinNo");
@@ -1212,11 +1220,13 @@ namespace CS_MODULE
                                 {
                                     SVI_01_016 clsSVI_01_016 = new SVI_01_016();
                                     clsSVI_01_016.ShowDialog();
+                                    clsSVI_01_016.Dispose();
                                 }
                                 else
                                 {
                                     SVI_01_003 clsSVI_01_003 = new SVI_01_003();
                                     clsSVI_01_003.ShowDialog();
+                                    clsSVI_01_003.Dispose();
                                 }
                             }
                             // æä¾›æƒ…å ±ãŒãªã„å ´åˆ
@@ -1226,6 +1236,7 @@ namespace CS_MODULE
                                 //æä¾›æƒ…å ±ãªã—åˆ¤å®š
                                 SVI_01_003 clsSVI_01_003 = new SVI_01_003();
                                 clsSVI_01_003.ShowDialog();
+                                clsSVI_01_003.Dispose();
                             }
                         }
                         else
