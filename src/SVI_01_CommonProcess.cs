@@ -167,7 +167,7 @@ namespace CS_MODULE
             byte[] bySVI_01_VinNo = new byte[17];
             byte[] bySwinChgV514 = new byte[20];
             byte[] bySwinChgV552 = new byte[20];
-            ushort unEcuArraySutartPos = 0;
+            ushort unEcuListNum = 0;
             ushort unEcuAssyArraySize = 0;
             ushort unSVI_01_ECUInfoPos = 0;
             string strTmp = "";
@@ -181,8 +181,8 @@ namespace CS_MODULE
 
             bool bCreateFlg = false;
 
-            ECU_DATA_SVI_01 unECUInfo = new ECU_DATA_SVI_01();
-            unECUInfo.byEcuPartNum = new byte[16];
+            ECU_DATA_SVI_01 stECUInfo = new ECU_DATA_SVI_01();
+            stECUInfo.byEcuPartNum = new byte[16];
             Byte[] hashCreateData = new Byte[17];
             UInt32 k = 0;
             int i = 0;
@@ -193,7 +193,7 @@ namespace CS_MODULE
                 try
                 {
                     /* ãƒ¡ãƒ¢ãƒªãƒãƒƒãƒ—ãƒ•ã‚¡ã‚¤ãƒ«ã‚¢ã‚¯ã‚»ã‚¹ */
-                    sharedMem.read_xmldata_SVI01(out unEcuArraySutartPos, out bySVI_01_VinNo, out bySwinChgV514, out bySwinChgV552);
+                    sharedMem.read_xmldata_SVI01(out unEcuListNum, out bySVI_01_VinNo, out bySwinChgV514, out bySwinChgV552);
 
                     XmlElement root = createXmlDocument.CreateElement("reqData");
                     createXmlDocument.AppendChild(root);
@@ -216,7 +216,7 @@ namespace CS_MODULE
                     k = k + (uint)j + 1;
                     
                     /* ä»£è¡¨ãƒˆãƒ¢ãƒ¼ã‚·ãƒ§ãƒ³å†…ã®ã™ã¹ã¦ã®ECUãƒªã‚¹ãƒˆã®æ•°åˆ†ç¹°ã‚Šè¿”ã™ */
-                    for (i = 0; i < unEcuArraySutartPos; i++)
+                    for (i = 0; i < unEcuListNum; i++)
                     {
                         /* ECUãƒªã‚¹ãƒˆã®å„ã‚¢ãƒ¬ã‚¤æ•°ã‚’å–å¾— */
                         unEcuAssyArraySize = sharedMem.read_SUEcuPartNum_SVI01(unSVI_01_ECUInfoPos);
@@ -224,7 +224,7 @@ namespace CS_MODULE
                         for (int j2 = 0; j2 < unEcuAssyArraySize; j2++)
                         {
                             /* ECUæƒ…å ±ã®å–å¾— */
-                            unECUInfo = sharedMem.read_EcuInfo_SVI01(unSVI_01_ECUInfoPos, out unSVI_01_ECUInfoPos);
+                            stECUInfo = sharedMem.read_EcuInfo_SVI01(unSVI_01_ECUInfoPos, out unSVI_01_ECUInfoPos);
 
                             XmlElement ecuInfo = createXmlDocument.CreateElement("ecuInfo");
                             root.AppendChild(ecuInfo);
@@ -235,31 +235,31 @@ namespace CS_MODULE
                             // appended, so a dropped entry changes neither the XML nor the hash
                             // input. The read position has already moved past it, so continue
                             // stays in step with shared memory.
-                            if ((unECUInfo.unProtocolID == 0x14) && (j2 != 0))
+                            if ((stECUInfo.unProtocolID == 0x14) && (j2 != 0))
                             {
-                                bool TrimECU = false;
-                                if (unECUInfo.unHWPartSize != 0)
+                                bool bKeepECU = false;
+                                if (stECUInfo.unHWPartSize != 0)
                                 {
-                                    TrimECU = true;
+                                    bKeepECU = true;
                                 }
                                 else
                                 {
-                                    for (uint j3 = 0; j3 < unECUInfo.unAfterSoftwareNumTotal ; j3++)
+                                    for (uint j3 = 0; j3 < stECUInfo.unAfterSoftwareNumTotal ; j3++)
                                     {
-                                        if (unECUInfo.stSoftwareInfo[j3].unSoftwareSize != 0)
+                                        if (stECUInfo.stSoftwareInfo[j3].unSoftwareSize != 0)
                                         {
-                                            TrimECU = true;
+                                            bKeepECU = true;
                                         }
                                     }
                                 }
-                                if (!TrimECU)
+                                if (!bKeepECU)
                                 {
                                     root.RemoveChild(ecuInfo);
                                     continue;
                                 }
                             }
 
-                            if (unECUInfo.unEcuPartSize == 0)
+                            if (stECUInfo.unEcuPartSize == 0)
                             {
                                 XmlElement ecuAssyNo = createXmlDocument.CreateElement("ecuAssyNo");
                                 ecuAssyNo.IsEmpty = true;
@@ -268,20 +268,20 @@ namespace CS_MODULE
                             else
                             {
                                 XmlElement ecuAssyNo = createXmlDocument.CreateElement("ecuAssyNo");
-                                ecuAssyNo.InnerText = System.Text.Encoding.ASCII.GetString(unECUInfo.byEcuPartNum, 0, unECUInfo.unEcuPartSize);
+                                ecuAssyNo.InnerText = System.Text.Encoding.ASCII.GetString(stECUInfo.byEcuPartNum, 0, stECUInfo.unEcuPartSize);
                                 ecuInfo.AppendChild(ecuAssyNo);
                                 // As with the VIN, the XML keeps the full text. unEcuPartSize is
                                 // overwritten with the length up to the last non-space byte, and
                                 // only that many bytes are hashed. Example: "AB12  " with size 6
                                 // becomes size 4 with four hashed bytes. An all-space value hashes
                                 // nothing.
-                                for (j = unECUInfo.unEcuPartSize - 1; j >= 0; j--) { if (unECUInfo.byEcuPartNum[j] != 0x20) { break; } }
-                                unECUInfo.unEcuPartSize = (ushort)(j + 1);
-                                Array.Resize(ref hashCreateData, (int)k + unECUInfo.unEcuPartSize);
-                                Array.Copy(unECUInfo.byEcuPartNum, 0, hashCreateData, k, unECUInfo.unEcuPartSize);
-                                k = k + unECUInfo.unEcuPartSize;
+                                for (j = stECUInfo.unEcuPartSize - 1; j >= 0; j--) { if (stECUInfo.byEcuPartNum[j] != 0x20) { break; } }
+                                stECUInfo.unEcuPartSize = (ushort)(j + 1);
+                                Array.Resize(ref hashCreateData, (int)k + stECUInfo.unEcuPartSize);
+                                Array.Copy(stECUInfo.byEcuPartNum, 0, hashCreateData, k, stECUInfo.unEcuPartSize);
+                                k = k + stECUInfo.unEcuPartSize;
                             }
-                            if (unECUInfo.unHWPartSize == 0)
+                            if (stECUInfo.unHWPartSize == 0)
                             {
                                 XmlElement hwPartNo = createXmlDocument.CreateElement("hwPartNo");
                                 hwPartNo.IsEmpty = true;
@@ -290,42 +290,42 @@ namespace CS_MODULE
                             else
                             {
                                 XmlElement hwPartNo = createXmlDocument.CreateElement("hwPartNo");
-                                hwPartNo.InnerText = System.Text.Encoding.ASCII.GetString(unECUInfo.byHWPartNum, 0, unECUInfo.unHWPartSize);
+                                hwPartNo.InnerText = System.Text.Encoding.ASCII.GetString(stECUInfo.byHWPartNum, 0, stECUInfo.unHWPartSize);
                                 ecuInfo.AppendChild(hwPartNo);
                                 // Same rule as the part number: full text in the XML, trimmed
                                 // bytes in the hash.
-                                for (j = unECUInfo.unHWPartSize - 1; j >= 0; j--) { if (unECUInfo.byHWPartNum[j] != 0x20) { break; } }
-                                unECUInfo.unHWPartSize = (ushort)(j + 1);
-                                Array.Resize(ref hashCreateData, (int)k + unECUInfo.unHWPartSize);
-                                Array.Copy(unECUInfo.byHWPartNum, 0, hashCreateData, k, unECUInfo.unHWPartSize);
-                                k = k + unECUInfo.unHWPartSize;
+                                for (j = stECUInfo.unHWPartSize - 1; j >= 0; j--) { if (stECUInfo.byHWPartNum[j] != 0x20) { break; } }
+                                stECUInfo.unHWPartSize = (ushort)(j + 1);
+                                Array.Resize(ref hashCreateData, (int)k + stECUInfo.unHWPartSize);
+                                Array.Copy(stECUInfo.byHWPartNum, 0, hashCreateData, k, stECUInfo.unHWPartSize);
+                                k = k + stECUInfo.unHWPartSize;
                             }
                             XmlElement addressType = createXmlDocument.CreateElement("addressType");
-                            addressType.InnerText = unECUInfo.unAddressType.ToString();
+                            addressType.InnerText = stECUInfo.unAddressType.ToString();
                             ecuInfo.AppendChild(addressType);
                             // Only the first character of the decimal text is hashed. Address type
                             // 3 adds '3', and a two-digit value such as 12 adds only '1'.
-                            strAddressType = unECUInfo.unAddressType.ToString();
+                            strAddressType = stECUInfo.unAddressType.ToString();
                             Byte[] hashAdd1 = System.Text.Encoding.ASCII.GetBytes(strAddressType);
                             Array.Resize(ref hashCreateData, (int)k + 1);
                             Array.Copy(hashAdd1, 0, hashCreateData, (int)k, 1);
                             k = k + 1;                            
                             XmlElement diagAddress = createXmlDocument.CreateElement("diagAddress");
-                            strDiagAddress = System.Text.Encoding.ASCII.GetString(unECUInfo.byDiagAddressNum, 0, unECUInfo.unDiagAddressSize);
+                            strDiagAddress = System.Text.Encoding.ASCII.GetString(stECUInfo.byDiagAddressNum, 0, stECUInfo.unDiagAddressSize);
                             // The address is upper-cased before both uses, so the hash sees the
                             // same text as the XML. It is not trimmed: exactly unDiagAddressSize
                             // bytes are hashed, and the ASCII round trip keeps that byte count.
                             strDiagAddress = strDiagAddress.ToUpper();
                             diagAddress.InnerText = strDiagAddress;
                             ecuInfo.AppendChild(diagAddress);
-                            Array.Resize(ref hashCreateData, (int)k + unECUInfo.unDiagAddressSize);
+                            Array.Resize(ref hashCreateData, (int)k + stECUInfo.unDiagAddressSize);
                             Byte[] hashNo1 = System.Text.Encoding.ASCII.GetBytes(strDiagAddress);
-                            Array.Copy(hashNo1, 0, hashCreateData, (int)k, unECUInfo.unDiagAddressSize);
-                            k = k + unECUInfo.unDiagAddressSize;
+                            Array.Copy(hashNo1, 0, hashCreateData, (int)k, stECUInfo.unDiagAddressSize);
+                            k = k + stECUInfo.unDiagAddressSize;
 
                             // The serial number goes into the XML only and never contributes to
                             // the hash.
-                            if (unECUInfo.unEcuSerialSize == 0)
+                            if (stECUInfo.unEcuSerialSize == 0)
                             {
                                 XmlElement serialNo = createXmlDocument.CreateElement("serialNo");
                                 serialNo.IsEmpty = true;
@@ -334,7 +334,7 @@ namespace CS_MODULE
                             else
                             {
                                 XmlElement serialNo = createXmlDocument.CreateElement("serialNo");
-                                serialNo.InnerText = System.Text.Encoding.ASCII.GetString(unECUInfo.byEcuSerialNum, 0, unECUInfo.unEcuSerialSize);
+                                serialNo.InnerText = System.Text.Encoding.ASCII.GetString(stECUInfo.byEcuSerialNum, 0, stECUInfo.unEcuSerialSize);
                                 ecuInfo.AppendChild(serialNo);
                             }
                             XmlElement swinList = createXmlDocument.CreateElement("swinList");
@@ -344,7 +344,7 @@ namespace CS_MODULE
                             // XML gets all 20 bytes; the hash gets them up to the last non-space
                             // byte. Any other entry gets an empty swin and adds nothing to the
                             // hash.
-                            if ((unECUInfo.unEcuId == 0x1dc) && (bySwinChgV514[0] != 0x00))
+                            if ((stECUInfo.unEcuId == 0x1dc) && (bySwinChgV514[0] != 0x00))
                             {
                                 XmlElement swin = createXmlDocument.CreateElement("swin");
                                 swin.InnerText = System.Text.Encoding.ASCII.GetString(bySwinChgV514, 0, 20);
@@ -354,7 +354,7 @@ namespace CS_MODULE
                                 Array.Copy(bySwinChgV514, 0, hashCreateData, k, j+1);
                                 k = k + (uint)j + 1;
                             }
-                            else if ((unECUInfo.unEcuId == 0x1f2) && (bySwinChgV552[0] != 0x00))
+                            else if ((stECUInfo.unEcuId == 0x1f2) && (bySwinChgV552[0] != 0x00))
                             {
                                 XmlElement swin = createXmlDocument.CreateElement("swin");
                                 swin.InnerText = System.Text.Encoding.ASCII.GetString(bySwinChgV552, 0, 20);
@@ -376,30 +376,30 @@ namespace CS_MODULE
                             // its flag text to the hash. When there is none, a single '0' is
                             // added instead. The three fallback branches below produce identical
                             // XML and hash bytes.
-                            if (unECUInfo.unSoftwareNumTotal != 0)
+                            if (stECUInfo.unSoftwareNumTotal != 0)
                             {
-                                if (unECUInfo.unAfterSoftwareNumTotal != 0)
+                                if (stECUInfo.unAfterSoftwareNumTotal != 0)
                                 {
                                     // Reset for each entry and cleared by the first non-empty
                                     // software number, so the fallback after the loop runs only
                                     // when every counted number is empty.
                                     bEcuChkResult = true;
-                                    for (uint j4 = 0; j4 < unECUInfo.unAfterSoftwareNumTotal; j4++)
+                                    for (uint j4 = 0; j4 < stECUInfo.unAfterSoftwareNumTotal; j4++)
                                     {
-                                        if (unECUInfo.stSoftwareInfo[j4].unSoftwareSize != 0)
+                                        if (stECUInfo.stSoftwareInfo[j4].unSoftwareSize != 0)
                                         {
                                             XmlElement swNo = createXmlDocument.CreateElement("swNo");
-                                            swNo.InnerText = System.Text.Encoding.ASCII.GetString(unECUInfo.stSoftwareInfo[j4].bySoftwareNum, 0, unECUInfo.stSoftwareInfo[j4].unSoftwareSize);
+                                            swNo.InnerText = System.Text.Encoding.ASCII.GetString(stECUInfo.stSoftwareInfo[j4].bySoftwareNum, 0, stECUInfo.stSoftwareInfo[j4].unSoftwareSize);
 							                swNoList.AppendChild(swNo);
-                                            for (j = unECUInfo.stSoftwareInfo[j4].unSoftwareSize - 1; j >= 0; j--) { if (unECUInfo.stSoftwareInfo[j4].bySoftwareNum[j] != 0x20) { break; } }
-                                            unECUInfo.stSoftwareInfo[j4].unSoftwareSize = (ushort)(j + 1);
-                                            Array.Resize(ref hashCreateData, (int)k + unECUInfo.stSoftwareInfo[j4].unSoftwareSize);
-                                            Array.Copy(unECUInfo.stSoftwareInfo[j4].bySoftwareNum, 0, hashCreateData, k, unECUInfo.stSoftwareInfo[j4].unSoftwareSize);
-                                            k = k + unECUInfo.stSoftwareInfo[j4].unSoftwareSize;
+                                            for (j = stECUInfo.stSoftwareInfo[j4].unSoftwareSize - 1; j >= 0; j--) { if (stECUInfo.stSoftwareInfo[j4].bySoftwareNum[j] != 0x20) { break; } }
+                                            stECUInfo.stSoftwareInfo[j4].unSoftwareSize = (ushort)(j + 1);
+                                            Array.Resize(ref hashCreateData, (int)k + stECUInfo.stSoftwareInfo[j4].unSoftwareSize);
+                                            Array.Copy(stECUInfo.stSoftwareInfo[j4].bySoftwareNum, 0, hashCreateData, k, stECUInfo.stSoftwareInfo[j4].unSoftwareSize);
+                                            k = k + stECUInfo.stSoftwareInfo[j4].unSoftwareSize;
                                             XmlElement writeFlg = createXmlDocument.CreateElement("writeFlg");
                                             // Only 0x01 and 0x00 map to "1" and "0"; any other
                                             // flag byte gives empty text in the XML and the hash.
-                                            switch (unECUInfo.stSoftwareInfo[j4].byWriteFlg)
+                                            switch (stECUInfo.stSoftwareInfo[j4].byWriteFlg)
                                             {
                                                 case 0x01:
                                                     strWriteFlg = "1";
@@ -468,7 +468,7 @@ namespace CS_MODULE
                             // entries always get an empty cBestData.
                             if (j2 == 0)
                             {
-                                if (unECUInfo.uncBESTDataSize == 0)
+                                if (stECUInfo.uncBESTDataSize == 0)
                                 {
                                     XmlElement cBestData = createXmlDocument.CreateElement("cBestData");
                                     cBestData.IsEmpty = true;
@@ -481,15 +481,15 @@ namespace CS_MODULE
                                     // only the first uncBESTDataSize * 2 characters are hashed.
                                     // Example: bytes 0A 1B 2C with size 2 give "0A1B2C" in the XML
                                     // and "0A1B" in the hash input.
-                                    CBestData = BitConverter.ToString(unECUInfo.bycBESTDataNum);
+                                    CBestData = BitConverter.ToString(stECUInfo.bycBESTDataNum);
                                     CBestData = CBestData.Replace("-", "");
                                     CBestData = CBestData.ToUpper();
                                     cBestData.InnerText = CBestData;
                                     cBest.AppendChild(cBestData);
-                                    Array.Resize(ref hashCreateData, (int)k + unECUInfo.uncBESTDataSize * (int)2);
+                                    Array.Resize(ref hashCreateData, (int)k + stECUInfo.uncBESTDataSize * (int)2);
                                     Byte[] hashBest = System.Text.Encoding.ASCII.GetBytes(CBestData);
-                                    Array.Copy(hashBest, 0, hashCreateData, k, unECUInfo.uncBESTDataSize * (int)2);
-                                    k = k + unECUInfo.uncBESTDataSize * (uint)2;
+                                    Array.Copy(hashBest, 0, hashCreateData, k, stECUInfo.uncBESTDataSize * (int)2);
+                                    k = k + stECUInfo.uncBESTDataSize * (uint)2;
                                 }
                             }
                             else
@@ -655,12 +655,12 @@ namespace CS_MODULE
                 //ãƒªã‚½ãƒ¼ã‚¹ã‹ã‚‰èª­ã¿è¾¼ã¿
                 Assembly clsAssem = Assembly.GetExecutingAssembly();
                 ResourceManager clsXmlChk = new ResourceManager(clsAssem.GetName().Name + ".Resources", clsAssem);
-                string clsXmlChkResult = Properties.Resources.SVI_01_ChkXml;
+                string strXsdSchema = Properties.Resources.SVI_01_ChkXml;
                 XmlSchema clsXsdSchema = null;
                 XmlDocument clsXmlDoc = new XmlDocument();
 
                 //ãƒ¡ãƒ¢ãƒªã‹ã‚‰èª­ã¿è¾¼ã¿
-                using (StringReader clsStrReader = new StringReader(clsXmlChkResult))
+                using (StringReader clsStrReader = new StringReader(strXsdSchema))
                 {
                     // An error in the schema text itself also sets the result to 2 through
                     // xsdErrorHandler.
@@ -1075,8 +1075,8 @@ namespace CS_MODULE
             // path and whenever bBackFlg ends up true.
             ClsBroker clsBroker = new ClsBroker();
             ushort unRet = 0;
-            ushort unRet021 = 0;
-            ushort unRet021Value = 0;
+            ushort un012Result = 0;
+            ushort un021Result = 0;
             ushort unRetForm = 0;
             bool bRetryflg = true;
             bool bExitFlg = false;
@@ -1090,8 +1090,8 @@ namespace CS_MODULE
             XmlDocument readXmlDocument = new XmlDocument();
             readXmlDocument.XmlResolver = null;
             bool bImprovementInfoCheckResult = false;
-            string[] ImprovementInfoElements = { "swId", "comment", "fileName", "hash", "downloadFlg" };
-            string[] savestrInfo = { "improvementInfo/systemAssyNo", "improvementInfo/displayVersion", "improvementInfo/numberingType", "improvementInfo/canOTA", "improvementInfo/canWired", "improvementInfo/updateFlg", "improvementInfo/comment",
+            string[] strRestoreInfoElements = { "swId", "comment", "fileName", "hash", "downloadFlg" };
+            string[] strAssyInfoPaths = { "improvementInfo/systemAssyNo", "improvementInfo/displayVersion", "improvementInfo/numberingType", "improvementInfo/canOTA", "improvementInfo/canWired", "improvementInfo/updateFlg", "improvementInfo/comment",
                                      "restoreInfo/systemAssyNo", "restoreInfo/displayVersion", "restoreInfo/numberingType", "restoreInfo/canOTA", "restoreInfo/canWired", "restoreInfo/updateFlg", "restoreInfo/comment"};
 
             // Cleared on every run; only case 1000 can set it again.
@@ -1127,7 +1127,7 @@ namespace CS_MODULE
                         // A 012 result handed back through dialog 021 in case 1006 is used as the
                         // next code without showing 012 again. The flag is restored so later
                         // passes show it.
-                        unRet = unRet021;
+                        unRet = un012Result;
                         bRetryflg = true;
                     }
                 }
@@ -1173,14 +1173,14 @@ namespace CS_MODULE
                             strNetworkXMLName = clsBroker.GetEcuSupplyChgXMLName();
                             readXmlDocument.Load(strNetworkXMLName);
                             System.Xml.XmlNodeList systemAssyInfo = readXmlDocument.SelectNodes("resData/systemAssyInfo");
-                            foreach (System.Xml.XmlNode savenode in systemAssyInfo)
+                            foreach (System.Xml.XmlNode assyInfoNode in systemAssyInfo)
                             {
-                                for (ushort i = 0; i < savestrInfo.Length; i++)
+                                for (ushort i = 0; i < strAssyInfoPaths.Length; i++)
                                 {
                                     // Each listed path must exist in every systemAssyInfo node,
                                     // since a missing one throws. The search stops at the first
                                     // non-empty value.
-                                    if (!(savenode.SelectSingleNode(savestrInfo[i]).InnerText == string.Empty))
+                                    if (!(assyInfoNode.SelectSingleNode(strAssyInfoPaths[i]).InnerText == string.Empty))
                                     {
                                         m_bAssyInfoFlg = true;
                                         break;
@@ -1199,12 +1199,12 @@ namespace CS_MODULE
                                 System.Xml.XmlNodeList restoreInfo = readXmlDocument.SelectNodes("resData/ecuInfo/autonomousInfo/restoreInfo"); 
                                 foreach (System.Xml.XmlNode node in restoreInfo)
                                 {
-                                    for (ushort i = 0; i < ImprovementInfoElements.Length; i++)
+                                    for (ushort i = 0; i < strRestoreInfoElements.Length; i++)
                                     {
                                         // Each listed element must exist in every restoreInfo
                                         // node. The search stops at the first non-empty value, and
                                         // 016 is shown only when one is found.
-                                        if (!(node.SelectSingleNode(ImprovementInfoElements[i]).InnerText == string.Empty)) 
+                                        if (!(node.SelectSingleNode(strRestoreInfoElements[i]).InnerText == string.Empty)) 
                                         {
                                             bImprovementInfoCheckResult = true;
                                             break;
@@ -1321,11 +1321,11 @@ namespace CS_MODULE
                             }
 
                             // 021ç”»é¢è¡¨ç¤º
-                            m_SVI_01_CP.SVI_01_ShowDlg021(out unRet021Value, out unRet021);
+                            m_SVI_01_CP.SVI_01_ShowDlg021(out un021Result, out un012Result);
 
                             // 3000 from 021 keeps the flow going; anything else ends it and closes
                             // the menu.
-                            if (unRet021Value != 3000)
+                            if (un021Result != 3000)
                             {
                                 bExitFlg = true;
                                 bBackFlg = true;
@@ -1336,7 +1336,7 @@ namespace CS_MODULE
                             // to the outer loop by clearing bRetryflg.
                             if (clsBroker.GetFunction() == 2711u)
                             {
-                                if (unRet021 == 1006)
+                                if (un012Result == 1006)
                                 {
                                     continue;
                                 }
@@ -1573,17 +1573,17 @@ namespace CS_MODULE
 
             // ãƒãƒƒãƒ—ãƒ•ã‚¡ã‚¤ãƒ«ã‚ªãƒ¼ãƒ—ãƒ³
             clsSVI_01_SharedMemory.MapSharedMemory();
-            ushort unEcuArraySutartPos = 0;
+            ushort unEcuListNum = 0;
             byte[] bySwinChgV514 = new byte[20];
             byte[] bySwinChgV552 = new byte[20];
             uint unMatchStatus = 0;
             short nUpdateLimitPos = -1;
 
             // swinãƒ»ãƒ¡ãƒ¢ãƒªãƒ¼å€¤å–å¾—
-            clsSVI_01_SharedMemory.read_xmldata_SVI01(out unEcuArraySutartPos, out bySVI_01_VinNo, out bySwinChgV514, out bySwinChgV552);
+            clsSVI_01_SharedMemory.read_xmldata_SVI01(out unEcuListNum, out bySVI_01_VinNo, out bySwinChgV514, out bySwinChgV552);
 
             /* VehicleModelã®æ–‡å­—åˆ—åˆ¶ä½œ */
-            string vehiclemode = System.Text.Encoding.ASCII.GetString(bySVI_01_VinNo, 0, bySVI_01_VinNo.Length);
+            string vinNo = System.Text.Encoding.ASCII.GetString(bySVI_01_VinNo, 0, bySVI_01_VinNo.Length);
             // æ”¹è¡Œã®ã¿ã®å‡¦ç†ã§ã‚‚ã€è«¸æ–¹ã®å ´åˆã¯ \r\n ã®è¿½åŠ ã€‚
             string csvNewLine = Environment.NewLine;
 
@@ -1645,7 +1645,7 @@ namespace CS_MODULE
             // CreateDirectory does nothing when the folder already exists.
             System.IO.Directory.CreateDirectory(m_strCsvFolderPath);
             // ãƒ•ã‚¡ã‚¤ãƒ«åç§°ã‚’ä½œæˆã—ã¾ã™ã€‚ï¼ˆä»•æ§˜ä¸Šã®ãƒ•ã‚¡ã‚¤ãƒ«åç§° â€»ãƒ†ã‚¹ãƒˆç”¨ï¼šæ—¥ä»˜+æ™‚é–“.csvï¼‰
-            m_strCreateCSVName = "AssyLISTV_" + vehiclemode + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".csv";
+            m_strCreateCSVName = "AssyLISTV_" + vinNo + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".csv";
             // UTF-8ã§ä¿å­˜ã€BOMã¤ã
             string strCsvFilePath = m_strCsvFolderPath + m_strCreateCSVName;
             // Unlike the XML report name, this name keeps the VIN's spaces. The file is UTF-8 with
