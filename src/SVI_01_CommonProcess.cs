@@ -7,8 +7,6 @@ using System.Runtime.InteropServices;
 using System.Xml;
 using System.Xml.Schema;
 using System.IO;
-using System.Reflection;
-using System.Resources;
 using System.Security.Cryptography;
 
 namespace CS_MODULE
@@ -486,9 +484,9 @@ namespace CS_MODULE
                                     CBestData = CBestData.ToUpper();
                                     cBestData.InnerText = CBestData;
                                     cBest.AppendChild(cBestData);
-                                    Array.Resize(ref hashCreateData, (int)k + stECUInfo.uncBESTDataSize * (int)2);
+                                    Array.Resize(ref hashCreateData, (int)k + stECUInfo.uncBESTDataSize * 2);
                                     Byte[] hashBest = System.Text.Encoding.ASCII.GetBytes(CBestData);
-                                    Array.Copy(hashBest, 0, hashCreateData, k, stECUInfo.uncBESTDataSize * (int)2);
+                                    Array.Copy(hashBest, 0, hashCreateData, k, stECUInfo.uncBESTDataSize * 2);
                                     k = k + stECUInfo.uncBESTDataSize * (uint)2;
                                 }
                             }
@@ -514,11 +512,10 @@ namespace CS_MODULE
                         result.AppendFormat("{0:X2}", HashByte[i]);
                     }
 
-                    StringBuilder sb = new StringBuilder(result.ToString());
                     // Appended after all ecuInfo elements, so ifHash is always the last child of
                     // reqData.
                     XmlElement hash = createXmlDocument.CreateElement("ifHash");
-                    hash.InnerText = sb.ToString();
+                    hash.InnerText = result.ToString();
                     root.AppendChild(hash);
 
                     /* XMLå®£è¨€ éå‡ºåŠ›æ™‚ã¯å¿…é ˆ */
@@ -536,7 +533,7 @@ namespace CS_MODULE
 
                     // ä¿å­˜ãƒ•ã‚©ãƒ«ãƒ€ã®æŒ‡å®š
                     StringBuilder result1 = new StringBuilder(260);
-                    SHGetFolderPath(IntPtr.Zero, (int)0x802E /* CSIDL_COMMON_DOCUMENTS | CSIDL_FLAG_CREATE */, IntPtr.Zero, 0, result1);
+                    SHGetFolderPath(IntPtr.Zero, 0x802E /* CSIDL_COMMON_DOCUMENTS | CSIDL_FLAG_CREATE */, IntPtr.Zero, 0, result1);
                     strSavePath = result1.ToString();
                     strSavePath += "\\Techstream\\VehicleInfo\\";
 
@@ -626,7 +623,7 @@ namespace CS_MODULE
             StringBuilder result1 = new StringBuilder(260);
             // Recomputes the VehicleInfo folder and creates it if missing. SVI_01_012Process calls
             // this before listing existing XML files there.
-            SHGetFolderPath(IntPtr.Zero, (int)0x802E /* CSIDL_COMMON_DOCUMENTS | CSIDL_FLAG_CREATE */, IntPtr.Zero, 0, result1);
+            SHGetFolderPath(IntPtr.Zero, 0x802E /* CSIDL_COMMON_DOCUMENTS | CSIDL_FLAG_CREATE */, IntPtr.Zero, 0, result1);
             strSavePath = result1.ToString();
             strSavePath += "\\Techstream\\VehicleInfo\\";
             m_strFolderPath = strSavePath;
@@ -653,8 +650,6 @@ namespace CS_MODULE
                 m_unFormatChkRet = 1;
 
                 //ãƒªã‚½ãƒ¼ã‚¹ã‹ã‚‰èª­ã¿è¾¼ã¿
-                Assembly clsAssem = Assembly.GetExecutingAssembly();
-                ResourceManager clsXmlChk = new ResourceManager(clsAssem.GetName().Name + ".Resources", clsAssem);
                 string strXsdSchema = Properties.Resources.SVI_01_ChkXml;
                 XmlSchema clsXsdSchema = null;
                 XmlDocument clsXmlDoc = new XmlDocument();
@@ -1640,7 +1635,7 @@ namespace CS_MODULE
 
             /* ãƒ•ã‚¡ã‚¤ãƒ«ãƒ•ã‚©ãƒ«ãƒ€ãƒ‘ã‚¹ä½œæˆ */
             StringBuilder result = new StringBuilder(260);
-            SHGetFolderPath(IntPtr.Zero, (int)0x802E /* CSIDL_COMMON_DOCUMENTS | CSIDL_FLAG_CREATE */, IntPtr.Zero, 0, result);
+            SHGetFolderPath(IntPtr.Zero, 0x802E /* CSIDL_COMMON_DOCUMENTS | CSIDL_FLAG_CREATE */, IntPtr.Zero, 0, result);
             m_strCsvFolderPath = result + "\\Techstream\\BlankECU\\";
             // CreateDirectory does nothing when the folder already exists.
             System.IO.Directory.CreateDirectory(m_strCsvFolderPath);
